@@ -1,0 +1,9 @@
+/*
+ * Supplies the current date and time through a replaceable interface.
+ */
+namespace Common.Helpers;
+
+public interface IClock
+{
+    DateTime Now { get; }
+}

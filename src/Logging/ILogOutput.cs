@@ -1,0 +1,18 @@
+/*
+ * Disposable log sink that takes text with a level and exposes minimum-level and date and time
+ * display settings.
+ */
+using Common.Logging;
+
+namespace Common.Logging;
+
+public interface ILogOutput : IDisposable
+{
+    LogLevels MinimumLevel { get; }
+
+    bool ShowDate { get; }
+
+    bool ShowTime { get; }
+
+    void Print(string text, LogLevels logLevel);
+}
