@@ -14,9 +14,10 @@ try
     string source = Path.Combine(root, "source");
     Directory.CreateDirectory(source);
     File.WriteAllText(Path.Combine(source, "note.txt"), "hello");
+    string archive = Path.Combine(root, "source.zip");
     IArchiver archiver = new Archiver();
-    archiver.CreateFormDirectory(source, Path.Combine(root, "source.zip"));
-    archiver.ExtractArchive(Path.Combine(root, "source.zip"), Path.Combine(root, "target"));
+    archiver.CreateFormDirectory(source, archive);
+    archiver.ExtractArchive(archive, Path.Combine(root, "target"));
     Console.WriteLine($"Extracted: {File.ReadAllText(Path.Combine(root, "target", "note.txt"))}");
 }
 finally
