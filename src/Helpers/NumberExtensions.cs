@@ -120,8 +120,9 @@ public static class NumberExtensions
     }
 
     /// <summary>
-    /// Positive integers from 1 to 999 print unscaled, and larger ones are divided by the matching
-    /// power of a thousand and printed in "G" format: 1500 with unit "W" gives "1.5 kW".
+    /// Negative integers and positive ones from 1 to 999 print unscaled, and larger ones are divided
+    /// by the matching power of a thousand and printed in "G" format: 1500 with unit "W" gives
+    /// "1.5 kW".
     /// </summary>
     public static string ToStringWithMetricSuffix(this int value, string unit, CultureInfo culture)
     {
@@ -129,15 +130,15 @@ public static class NumberExtensions
         {
             return $"{value} {unit}";
         }
-        else if (value < OneMicro)
+        else if (Math.Abs((double)value) < OneMicro)
         {
             return (Round(value * OneBillion)).ToString("G", culture) + " " + NanoSymbole + unit;
         }
-        else if (value < OneMilli)
+        else if (Math.Abs((double)value) < OneMilli)
         {
             return (Round(value * OneMillion)).ToString("G", culture) + " " + MicroSymbole + unit;
         }
-        else if (value < One)
+        else if (Math.Abs((double)value) < One)
         {
             return (Round(value * OneThousand)).ToString("G", culture) + " " + MilliSymbole + unit;
         }

@@ -36,5 +36,6 @@ public class NumberExtensionsTests
     public void IntWithUnitScalesByAThousand()
     {
         Assert.Equal("1.5 kW", 1500.ToStringWithMetricSuffix("W", Invariant));
+        Assert.Equal("-5 W", (-5).ToStringWithMetricSuffix("W", Invariant));
     }
 }
