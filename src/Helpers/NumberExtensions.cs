@@ -126,19 +126,21 @@ public static class NumberExtensions
     /// </summary>
     public static string ToStringWithMetricSuffix(this int value, string unit, CultureInfo culture)
     {
+        double absoluteValue = Math.Abs((double)value);
+
         if (value == 0)
         {
             return $"{value} {unit}";
         }
-        else if (Math.Abs((double)value) < OneMicro)
+        else if (absoluteValue < OneMicro)
         {
             return (Round(value * OneBillion)).ToString("G", culture) + " " + NanoSymbole + unit;
         }
-        else if (Math.Abs((double)value) < OneMilli)
+        else if (absoluteValue < OneMilli)
         {
             return (Round(value * OneMillion)).ToString("G", culture) + " " + MicroSymbole + unit;
         }
-        else if (Math.Abs((double)value) < One)
+        else if (absoluteValue < One)
         {
             return (Round(value * OneThousand)).ToString("G", culture) + " " + MilliSymbole + unit;
         }
