@@ -191,9 +191,9 @@ public static class NumberExtensions
         {
             "Hz" => oneDigit,
             "%" => oneDigit,
-            "A" => metric == "µ" ? twoDigits : metric == "m" ? twoDigits : threeDigits,
-            "Ω" => metric == "m" ? threeDigits : metric == "M" ? threeDigits : threeDigits,
-            "H" => metric == "m" ? oneDigit : twoDigits,
+            "A" => metric == MicroSymbole ? twoDigits : metric == MilliSymbole ? twoDigits : threeDigits,
+            "Ω" => metric == MilliSymbole ? threeDigits : metric == MegaSymbole ? threeDigits : threeDigits,
+            "H" => metric == MilliSymbole ? oneDigit : twoDigits,
             "W" => twoDigits,
             "VA" => twoDigits,
             "V" => twoDigits,
