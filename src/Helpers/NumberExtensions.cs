@@ -68,8 +68,8 @@ public static class NumberExtensions
         // The digit count becomes optional '#' decimals, e.g. "0.##", so trailing zeros are
         // dropped: 1234.5678 with unit "V" gives "1.23 kV".
         int digits = GetDigitsBasedOn(value, unit);
-        string format = new string('#', digits);
-        string firstHalf = "0." + format;
+        string optionalDecimals = new string('#', digits);
+        string numberFormat = "0." + optionalDecimals;
 
         double absoluteValue = Math.Abs(value);
 
@@ -81,41 +81,41 @@ public static class NumberExtensions
         }
         else if (absoluteValue >= OneTrillion)
         {
-            return (value / OneTrillion).ToString(firstHalf, culture) + " " + TeraSymbole + unit;
+            return (value / OneTrillion).ToString(numberFormat, culture) + " " + TeraSymbole + unit;
         }
         else if (absoluteValue >= OneBillion)
         {
-            return (value / OneBillion).ToString(firstHalf, culture) + " " + GigaSymbole + unit;
+            return (value / OneBillion).ToString(numberFormat, culture) + " " + GigaSymbole + unit;
         }
         else if (absoluteValue >= OneMillion)
         {
-            return (value / OneMillion).ToString(firstHalf, culture) + " " + MegaSymbole + unit;
+            return (value / OneMillion).ToString(numberFormat, culture) + " " + MegaSymbole + unit;
         }
         else if (absoluteValue >= OneThousand)
         {
-            return (value / OneThousand).ToString(firstHalf, culture) + " " + KiloSymbole + unit;
+            return (value / OneThousand).ToString(numberFormat, culture) + " " + KiloSymbole + unit;
         }
         else if (absoluteValue >= One)
         {
-            return value.ToString(firstHalf, culture) + " " + unit;
+            return value.ToString(numberFormat, culture) + " " + unit;
         }
         else if (absoluteValue >= OneMilli)
         {
-            return (value / OneMilli).ToString(firstHalf, culture) + " " + MilliSymbole + unit;
+            return (value / OneMilli).ToString(numberFormat, culture) + " " + MilliSymbole + unit;
         }
         else if (absoluteValue >= OneMicro)
         {
-            return (value / OneMicro).ToString(firstHalf, culture) + " " + MicroSymbole + unit;
+            return (value / OneMicro).ToString(numberFormat, culture) + " " + MicroSymbole + unit;
         }
         else if (absoluteValue >= OneNano)
         {
-            return (value / OneNano).ToString(firstHalf, culture) + " " + NanoSymbole + unit;
+            return (value / OneNano).ToString(numberFormat, culture) + " " + NanoSymbole + unit;
         }
         else
         {
             // Everything below a nano ends up here, even far smaller values: 1E-15 with unit "V"
             // becomes 0.001 pico and formats as "0 pV".
-            return (value / OnePico).ToString(firstHalf, culture) + " " + PicoSymbole + unit;
+            return (value / OnePico).ToString(numberFormat, culture) + " " + PicoSymbole + unit;
         }
     }
 
@@ -182,7 +182,7 @@ public static class NumberExtensions
     /// </summary>
     private static int GetDigitsBasedOn(double number, string unit)
     {
-        string metric = number.ExtractMetricPrefix();
+        string prefix = number.ExtractMetricPrefix();
         int defaultValueForDigits = 2;
         int oneDigit = 1;
         int twoDigits = 2;
@@ -191,9 +191,9 @@ public static class NumberExtensions
         {
             "Hz" => oneDigit,
             "%" => oneDigit,
-            "A" => metric == MicroSymbole ? twoDigits : metric == MilliSymbole ? twoDigits : threeDigits,
-            "Ω" => metric == MilliSymbole ? threeDigits : metric == MegaSymbole ? threeDigits : threeDigits,
-            "H" => metric == MilliSymbole ? oneDigit : twoDigits,
+            "A" => prefix == MicroSymbole ? twoDigits : prefix == MilliSymbole ? twoDigits : threeDigits,
+            "Ω" => prefix == MilliSymbole ? threeDigits : prefix == MegaSymbole ? threeDigits : threeDigits,
+            "H" => prefix == MilliSymbole ? oneDigit : twoDigits,
             "W" => twoDigits,
             "VA" => twoDigits,
             "V" => twoDigits,
