@@ -134,19 +134,19 @@ public static class NumberExtensions
         }
         else if (absoluteValue < OneMicro)
         {
-            return (Round(value * OneBillion)).ToString("G", culture) + " " + NanoSymbole + unit;
+            return Round(value * OneBillion).ToString("G", culture) + " " + NanoSymbole + unit;
         }
         else if (absoluteValue < OneMilli)
         {
-            return (Round(value * OneMillion)).ToString("G", culture) + " " + MicroSymbole + unit;
+            return Round(value * OneMillion).ToString("G", culture) + " " + MicroSymbole + unit;
         }
         else if (absoluteValue < One)
         {
-            return (Round(value * OneThousand)).ToString("G", culture) + " " + MilliSymbole + unit;
+            return Round(value * OneThousand).ToString("G", culture) + " " + MilliSymbole + unit;
         }
         else if (value < OneThousand)
         {
-            return  value.ToString("G", culture) + " " + unit;
+            return value.ToString("G", culture) + " " + unit;
         }
         else if (value < OneMillion)
         {
