@@ -2,8 +2,6 @@
  * Disposable log sink that takes text with a level and exposes minimum-level and date and time
  * display settings.
  */
-using Common.Logging;
-
 namespace Common.Logging;
 
 public interface ILogOutput : IDisposable
