@@ -89,11 +89,9 @@ public static partial class StringExtensions
 
     public static string ToSingleLine(this string str)
     {
-        string singleSpace = " ";
-
         // Turns every run of whitespace, including tabs and newlines, into one space and then
         // trims both ends.
-        return AnySpaces().Replace(str, singleSpace).Trim();
+        return AnySpaces().Replace(str, " ").Trim();
     }
 
     [GeneratedRegex(@"\s+")]
