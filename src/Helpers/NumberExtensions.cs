@@ -11,7 +11,6 @@ namespace Common.Helpers;
 
 public static class NumberExtensions
 {
-    const int Digits = 12;
     const double OnePico = 1E-12;
     const double OneNano = 1E-9;
     const double OneMicro = 1E-6;
@@ -126,23 +125,9 @@ public static class NumberExtensions
     /// </summary>
     public static string ToStringWithMetricSuffix(this int value, string unit, CultureInfo culture)
     {
-        double absoluteValue = Math.Abs((double)value);
-
         if (value == 0)
         {
             return $"{value} {unit}";
-        }
-        else if (absoluteValue < OneMicro)
-        {
-            return Round(value * OneBillion).ToString("G", culture) + " " + NanoSymbole + unit;
-        }
-        else if (absoluteValue < OneMilli)
-        {
-            return Round(value * OneMillion).ToString("G", culture) + " " + MicroSymbole + unit;
-        }
-        else if (absoluteValue < One)
-        {
-            return Round(value * OneThousand).ToString("G", culture) + " " + MilliSymbole + unit;
         }
         else if (value < OneThousand)
         {
@@ -164,15 +149,6 @@ public static class NumberExtensions
         {
             return (value / OneTrillion).ToString("G", culture) + " " + TeraSymbole + unit;
         }
-    }
-
-    /// <summary>
-    /// Rounds scaled products to 12 decimal places so floating-point residue from the
-    /// multiplication does not show in "G" output.
-    /// </summary>
-    private static double Round(double value)
-    {
-        return Math.Round(value, Digits);
     }
 
     /// <summary>
